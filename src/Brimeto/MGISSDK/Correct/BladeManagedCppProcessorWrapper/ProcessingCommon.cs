@@ -145,6 +145,22 @@ namespace Brimeto.MGISSDK.Correct.BladeManagedCppProcessorWrapper
     public delegate void SetPositionInfoDelegate(PointOccupationInfo ptInfo);
 
     /// <summary>
+    /// The outcome of one point occupation: its status and its static occupation. It is a struct,
+    /// so SetPositionInfoDelegate receives it by value.
+    /// </summary>
+    public struct PointOccupationInfo
+    {
+        /// <summary>
+        /// Status of the point occupation
+        /// </summary>
+        public PointOccupationStatus Status;
+        /// <summary>
+        /// The static occupation of the point
+        /// </summary>
+        public StaticOccupation Occupation;
+    }
+
+    /// <summary>
     /// Invalid is 0, so a zeroed status reads as Invalid rather than Ok; Ok is 1.
     /// </summary>
     public enum PointOccupationStatus
