@@ -37,7 +37,7 @@ namespace Brimeto.MGISSDK.Correct.BladeManagedCppProcessorWrapper
         /// </summary>
         public Int32 m_SvId;
         /// <summary>
-        /// represents the number of count of Time Windows specified in  the m_SvigornWindows data structure. Just passing part is all processintg engineer needs to do!!!!
+        /// represents the number of count of Time Windows specified in  the m_SvIgnoreWindows data structure. Just passing part is all processintg engineer needs to do!!!!
         /// </summary>
         public Int32 m_SvIgnoreWindowCount;
         /// <summary>
