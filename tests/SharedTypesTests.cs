@@ -10,7 +10,7 @@ public class SharedTypesTests
 {
     static int[] Numbers<T>() where T : struct, Enum => Enum.GetValues<T>().Select(v => Convert.ToInt32(v)).ToArray();
 
-    [Fact] // J1
+    [Fact]
     public void IdentifiersKeepTheirFixedNumbersAndHoles()
     {
         Assert.Equal(Enumerable.Range(0, 6), Numbers<MRawDataType>());
@@ -23,7 +23,7 @@ public class SharedTypesTests
         Assert.DoesNotContain(new[] { 5, 11, 12 }, n => Enum.IsDefined((MGPP_OBJECT_TYPE)n));
     }
 
-    [Fact] // J2
+    [Fact]
     public void DescriptorFieldsAreDistinctBitsOfOneMask()
     {
         var all = Numbers<MGpsDescriptorFields>();
@@ -34,7 +34,7 @@ public class SharedTypesTests
         Assert.Equal(0, (int)(mask & MGpsDescriptorFields.FTR_RECORD));
     }
 
-    [Fact] // J3
+    [Fact]
     public void CoordIsThreeDoublesInTwentyFourBytes()
     {
         var coord = new MGpsCoord { x = 1.5, y = -2.25, z = 3e6 };
@@ -53,7 +53,7 @@ public class SharedTypesTests
         }
     }
 
-    [Fact] // J4
+    [Fact]
     public void OptionsAndOutcomesReadFromNumbersWithZeroAsNoValue()
     {
         Assert.Equal(ProcessingEphemerisType.Automatic, (ProcessingEphemerisType)0);
@@ -68,7 +68,7 @@ public class SharedTypesTests
         Assert.Equal(PointOccupationStatus.BadPosition, (PointOccupationStatus)5);
     }
 
-    [Fact] // J6
+    [Fact]
     public unsafe void ProgressCallbackAnswersNativeCodeWithOneByte()
     {
         string phase = null;
@@ -90,7 +90,7 @@ public class SharedTypesTests
         Assert.Equal(UnmanagedType.U1, result.GetCustomAttribute<MarshalAsAttribute>().Value);
     }
 
-    [Fact] // J7
+    [Fact]
     public unsafe void PositionCallbackReceivesTheWholeOccupation()
     {
         var sent = new PointOccupationInfo
